@@ -26,7 +26,14 @@ namespace sClipCUI
             else
             {
                 s = Console.In.ReadToEnd();
-                Clipboard.SetText(s);
+                if (s.Length > 0)
+                {
+                    Clipboard.SetText(s);
+                }
+                else
+                {
+                    Clipboard.Clear();
+                }
                 Console.Error.WriteLine("Send Clipboard");
             }
         }

@@ -37,6 +37,8 @@ namespace sClipCUI.Tests
         {
             Assert.Equal("|Send Clipboard" + NL, Run("-OC", "one\ntwo\n"));
             Assert.Equal("one\ntwo\n|", Run("-ic"));
+            Assert.Equal("|Send Clipboard" + NL, Run("-oc"));
+            Assert.Equal("|No Text in Clipboard" + NL, Run("-ic"));
         }
 
         [Fact]
