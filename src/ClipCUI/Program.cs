@@ -10,18 +10,18 @@ namespace sClipCUI
     {
         static void Main(string[] args)
         {
-            bool p = true;
+            bool mode = true;
 
             if (0 < args.Length)
             {
                 if (args[0].ToLower() == "-oc")
                 {
-                    p = false;
+                    mode = false;
                 }
 
                 ClipBoardClass tClipBoard = new ClipBoardClass();
 
-                tClipBoard.mode = p;
+                tClipBoard.mode = mode;
                 Thread th = new Thread(tClipBoard.ClipboardExec);
                 th.SetApartmentState(ApartmentState.STA);
                 th.Start();
